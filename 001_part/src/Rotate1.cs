@@ -1,0 +1,26 @@
+using UnityEngine;
+
+[System.Serializable]
+public partial class Rotate1 : MonoBehaviour {
+	
+	void Update () {
+		// After four 25-degree H turns, the next frame turns back 100 degrees.
+		if (s<4){
+			if(Input.GetKeyDown(KeyCode.H)){
+				transform.Rotate(0,0,-25);
+				s++;
+			}
+	}
+		else{
+			s=0;
+			transform.Rotate(0,0,100);
+		}
+}
+
+	
+	
+	void Main () {
+		
+	}
+	
+}
