@@ -2,6 +2,7 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class Rotate : MonoBehaviour {
+	public float speed;
 	
 	public Rotate () {
 	speed =1;

@@ -2,6 +2,7 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class Rotate1 : MonoBehaviour {
+	int s;
 	
 	void Update () {
 		// After four 25-degree H turns, the next frame turns back 100 degrees.

@@ -2,6 +2,7 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class lightcolor : MonoBehaviour {
+	int S;
 	
 	void Update () {
 		if(Input.GetKeyDown(KeyCode.F)){

@@ -2,6 +2,8 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class lightcookie : MonoBehaviour {
+	int S;
+	public Texture newCookie, newCookie1, newCookie2, newCookie3;
 	
 	void Update () {
 		if(Input.GetKeyDown(KeyCode.H)){

@@ -2,6 +2,7 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class lightintensity : MonoBehaviour {
+	int S;
 	
 	void Update () {
 		if(S==0){

@@ -1,0 +1,3 @@
+public static class GameManager {
+    public static int zombiesKilled;
+}
