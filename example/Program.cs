@@ -1,4 +1,4 @@
-// The start does the engine's part: it builds the scene, then runs a frame of one second for each word (see README.md).
+// The start: builds the scene and runs a frame a word (README.md).
 using System;
 using System.Linq;
 using PathologicalGames;
@@ -13,10 +13,8 @@ lamp.AddComponent<Rotate1>();
 lamp.AddComponent<lightcolor>();
 lamp.AddComponent<lightintensity>();
 var cookie = lamp.AddComponent<lightcookie>();
-cookie.newCookie = new Texture { name = "newCookie" };
-cookie.newCookie1 = new Texture { name = "newCookie1" };
-cookie.newCookie2 = new Texture { name = "newCookie2" };
-cookie.newCookie3 = new Texture { name = "newCookie3" };
+foreach (var field in typeof(lightcookie).GetFields().Where(f => f.FieldType == typeof(Texture)))
+	field.SetValue(cookie, new Texture { name = field.Name });
 
 var hero = new GameObject("Hero").transform;
 foreach (var pool in new[] { "Zombies", "Sound", "Blood" })
@@ -40,7 +38,7 @@ generator.zombieProtos = [zombie.transform];
 game.AddComponent<UpsightInitializer>();
 
 foreach (var word in args) {
-	foreach (var z in PoolManager.Pools["Zombies"].spawned.Select(t => t.GetComponent<ZombieLogic>()).ToArray()) {
+	foreach (var z in PoolManager.Pools["Zombies"].spawned.Select(t => t.GetComponent<ZombieLogic>())) {
 		if (word == "hit")
 			z.Damage(new Collision { contacts = [new ContactPoint { point = z.transform.position, normal = Vector3.up }], collider = z.GetComponent<Collider>() });
 		if (word == "attack")
@@ -51,14 +49,14 @@ foreach (var word in args) {
 	if (word is "pause" or "resume")
 		game.SendMessage("OnApplicationPause", word == "pause");
 	if (word == "walk")
-		hero.position += new Vector3(10, 0, 0);
-	GameObject.Frame(1, Enum.TryParse(word, out KeyCode key) ? key : null);
+		hero.position += 10 * Vector3.UnitX;
+	GameObject.Frame(1, Enum.IsDefined(typeof(KeyCode), word) ? Enum.Parse<KeyCode>(word) : null);
 
-	var right = Vector3.Transform(Vector3.UnitX, lamp.transform.rotation);
-	Console.WriteLine($"{word}: color {light.color}, intensity {light.intensity}, cookie {light.cookie?.name}, playing {animation.playing}, queued {animation.queued}, turn {(int)Math.Round(Math.Atan2(right.Y, right.X) * 180 / Math.PI)}, kills {GameManager.zombiesKilled}");
+	var turn = lamp.transform.rotation;
+	Console.WriteLine($"{word}: color {light.color}; intensity {light.intensity}; cookie {light.cookie?.name}; playing {animation.playing}; queued {animation.queued}; turn {(int)Math.Round(360 * Math.Atan2(turn.Z, turn.W) / Math.PI)}; kills {GameManager.zombiesKilled}");
 	foreach (var t in PoolManager.Pools.Values.SelectMany(p => p.spawned)) {
 		var z = t.GetComponent<ZombieLogic>();
-		Console.WriteLine($"  {t.gameObject.name} at {t.position:0.###} facing {t.forward:0.###}" + (z ? $", speed {z.GetComponent<Animator>().speed}, dead {z.dead}, ragdoll {!z.GetComponent<Rigidbody>().isKinematic}" : ""));
+		Console.WriteLine($"  {t.gameObject.name} at {t.position:0.###} facing {t.forward:0.###}" + (z ? $"; speed {z.GetComponent<Animator>().speed}; dead {z.dead}; ragdoll {!z.GetComponent<Rigidbody>().isKinematic}" : ""));
 	}
 }
 

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only the members this project's scripts call, and a frame loop that does the engine's part.
+// Stand-in for the Unity engine: the members the scripts call, and a frame loop.
 global using Vector3 = System.Numerics.Vector3;
 global using Quaternion = System.Numerics.Quaternion;
 using System;
@@ -23,25 +23,26 @@ public class GameObject : Object {
 	internal static List<GameObject> scene = [];
 	public List<Component> components = [];
 	public bool active = true;
+	bool started;
 
 	public GameObject(string name) { this.name = name; scene.Add(this); AddComponent<Transform>(); }
 	public Transform transform => GetComponent<Transform>();
 	public T AddComponent<T>() where T : Component, new() { var c = new T { gameObject = this }; components.Add(c); return c; }
 	public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 	public static GameObject Find(string name) => scene.Find(g => g.active && g.name == name);
-	public void SendMessage(string methodName, params object[] args) { foreach (var b in components.OfType<MonoBehaviour>()) Call(b, methodName, args); }
-	static void Call(object target, string methodName, params object[] args) => target.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(target, args);
+	public void SendMessage(string methodName, params object[] args) {
+		foreach (var b in components.OfType<MonoBehaviour>())
+			b.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(b, args);
+	}
 
-	// One frame: on every active object, Main and Start before a script's first Update, then Update.
+	// Unity calls Main, then Start, before the scripts' first Update.
 	public static void Frame(float deltaTime, KeyCode? key) {
 		Time.deltaTime = deltaTime;
 		Input.key = key;
-		foreach (var g in scene.ToArray())
-			foreach (var b in g.components.OfType<MonoBehaviour>().ToArray())
-				if (g.active && b.enabled) {
-					if (!b.started) { b.started = true; Call(b, "Main"); Call(b, "Start"); }
-					Call(b, "Update");
-				}
+		foreach (var g in scene.Where(g => g.active).ToArray()) {
+			if (!g.started) { g.started = true; g.SendMessage("Main"); g.SendMessage("Start"); }
+			g.SendMessage("Update");
+		}
 	}
 }
 
@@ -51,10 +52,10 @@ public class Component : Object {
 	public Animation animation => GetComponent<Animation>();
 	public Light light => GetComponent<Light>();
 	public T GetComponent<T>() => gameObject.GetComponent<T>();
-	public T[] GetComponentsInChildren<T>() => GameObject.scene.Where(g => g.transform.IsChildOf(transform)).SelectMany(g => g.components.OfType<T>()).ToArray();
+	public T[] GetComponentsInChildren<T>() => [.. gameObject.components.OfType<T>(), .. GameObject.scene.Where(g => g.transform.parent == transform).SelectMany(g => g.transform.GetComponentsInChildren<T>())];
 }
 public class Behaviour : Component { public bool enabled = true; }
-public class MonoBehaviour : Behaviour { internal bool started; }
+public class MonoBehaviour : Behaviour { }
 
 public class Transform : Component {
 	public Vector3 position;
@@ -68,10 +69,9 @@ public class Transform : Component {
 		position = point + Vector3.Transform(position - point, turn);
 		rotation = turn * rotation;
 	}
-	internal bool IsChildOf(Transform ancestor) => this == ancestor || parent != null && parent.IsChildOf(ancestor);
 }
 
-// Unity's members of Vector3 and Quaternion, added to System.Numerics' own; angles in degrees.
+// Unity's Vector3 and Quaternion members; angles in degrees.
 public static class Angles {
 	internal static float Rad(float degrees) => degrees * MathF.PI / 180;
 
@@ -103,16 +103,9 @@ public static class Random {
 	public static float Range(float min, float max) => min + (max - min) * System.Random.Shared.NextSingle();
 }
 
-public record struct Color(float r, float g, float b) {
-	public static Color green => new(0, 1, 0);
-	public static Color red => new(1, 0, 0);
-}
+public enum Color { white, green, red }
 public class Texture : Object { }
-public class Light : Behaviour {
-	public Color color;
-	public Texture cookie;
-	public float intensity = 1;
-}
+public class Light : Behaviour { public Color color; public Texture cookie; public float intensity = 1; }
 public enum QueueMode { CompleteOthers }
 public class Animation : Behaviour {
 	public string playing, queued;
@@ -125,9 +118,6 @@ public class AudioSource : Behaviour { }
 public class ParticleSystem : Component { }
 public class Rigidbody : Component { public bool isKinematic; }
 public class Collider : Component { }
-public class Collision {
-	public ContactPoint[] contacts;
-	public Collider collider;
-}
+public class Collision { public ContactPoint[] contacts; public Collider collider; }
 public struct ContactPoint { public Vector3 point, normal; }
-public class RequireComponent(Type type) : Attribute { public Type type = type; }
+public class RequireComponent : Attribute { public RequireComponent(Type type) { } }

@@ -1,4 +1,4 @@
-// Stand-in for the Upsight analytics plugin: prints each call instead of sending it to Upsight's service.
+// Stand-in for the Upsight analytics plugin: prints each call.
 using System;
 
 public static class Upsight {
