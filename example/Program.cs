@@ -53,7 +53,7 @@ foreach (var word in args) {
 	GameObject.Frame(1, Enum.IsDefined(typeof(KeyCode), word) ? Enum.Parse<KeyCode>(word) : null);
 
 	var turn = lamp.transform.rotation;
-	Console.WriteLine($"{word}: color {light.color}; intensity {light.intensity}; cookie {light.cookie?.name}; playing {animation.playing}; queued {animation.queued}; turn {(int)Math.Round(360 * Math.Atan2(turn.Z, turn.W) / Math.PI)}; kills {GameManager.zombiesKilled}");
+	Console.WriteLine($"{word}: color {light.color}; intensity {light.intensity}; cookie {light.cookie?.name}; playing {animation.playing}; queued {animation.queued}; turn {(int)Math.Round(360 * Math.Atan2(turn.Z, turn.W) / Math.PI) % 360}; kills {GameManager.zombiesKilled}");
 	foreach (var t in PoolManager.Pools.Values.SelectMany(p => p.spawned)) {
 		var z = t.GetComponent<ZombieLogic>();
 		Console.WriteLine($"  {t.gameObject.name} at {t.position:0.###} facing {t.forward:0.###}" + (z ? $"; speed {z.GetComponent<Animator>().speed}; dead {z.dead}; ragdoll {!z.GetComponent<Rigidbody>().isKinematic}" : ""));

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
-// Each test runs the start as the README does; a frame prints its line, then the objects spawned.
+// Each test runs the start as the README does: a frame prints its line, then what was spawned.
 public class JobTests {
 	static string Run(string words) => Process.Start(new ProcessStartInfo("dotnet", "Game.dll " + words) { RedirectStandardOutput = true }).StandardOutput.ReadToEnd();
 	static string[] Frames(string words) => Regex.Split(Run(words), "\n(?! )").Where(f => f.Contains("; kills")).ToArray();
