@@ -10,8 +10,7 @@ public partial class lightintensity : MonoBehaviour {
 			
 		}
 		if(Input.GetKeyDown(KeyCode.F)){
-			// Truncation makes each press add exactly one: 0 to 1, 5 to 6.
-			S= (int) (S+1.3f);
+			S++;
 			if(S<6){
 			light.intensity = S;
 			}
