@@ -2,18 +2,18 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class Rotate1 : MonoBehaviour {
-	int s;
+	int turns;
 	
 	void Update () {
 		// After four 25-degree H turns, the next frame turns back 100 degrees.
-		if (s<4){
+		if (turns<4){
 			if(Input.GetKeyDown(KeyCode.H)){
 				transform.Rotate(0,0,-25);
-				s++;
+				turns++;
 			}
 	}
 		else{
-			s=0;
+			turns=0;
 			transform.Rotate(0,0,100);
 		}
 }

@@ -2,19 +2,19 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class lightcolor : MonoBehaviour {
-	int S;
+	int step;
 	
 	void Update () {
 		if(Input.GetKeyDown(KeyCode.F)){
-			S++;
+			step++;
 		// Presses one to five give green, six to eleven red; twelve restarts.
-		if(S<6)
+		if(step<6)
 			light.color = Color.green;
-		if(5<S)
+		if(5<step)
 			light.color = Color.red;
-		if(S==12){
+		if(step==12){
 			light.color = Color.green;
-			S=0;
+			step=0;
 		}
 		}
 	}

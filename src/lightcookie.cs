@@ -2,25 +2,25 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class lightcookie : MonoBehaviour {
-	int S;
+	int step;
 	public Texture newCookie, newCookie1, newCookie2, newCookie3;
 	
 	void Update () {
 		if(Input.GetKeyDown(KeyCode.H)){
-			S++;
+			step++;
 			// Presses one to three pick newCookie1 to newCookie3; the fourth restores newCookie.
-			if(S==1)
+			if(step==1)
 				light.cookie = newCookie1;
-			if(S==2)
+			if(step==2)
 				light.cookie = newCookie2;
-			if(S==3)
+			if(step==3)
 				light.cookie = newCookie3;
-			if(S==4)
+			if(step==4)
 			{
 				light.cookie = newCookie;
-				S=0;
+				step=0;
 			}
-			if(S==0)
+			if(step==0)
 				light.cookie = newCookie;
 		}
 	}

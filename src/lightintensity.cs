@@ -2,21 +2,21 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class lightintensity : MonoBehaviour {
-	int S;
+	int step;
 	
 	void Update () {
-		if(S==0){
+		if(step==0){
 			light.intensity = 0;
 			
 		}
 		if(Input.GetKeyDown(KeyCode.F)){
-			S++;
-			if(S<6){
-			light.intensity = S;
+			step++;
+			if(step<6){
+			light.intensity = step;
 			}
-		if(S==6){
-			light.intensity = S;
-			S=0;
+		if(step==6){
+			light.intensity = step;
+			step=0;
 		}
 		}
 	}
